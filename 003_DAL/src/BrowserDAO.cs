@@ -39,7 +39,7 @@ namespace DAL
                 if (exeName == "360se.exe")
                 {
                     Browser browser360 = new Browser();
-                    browser360.BrowserType = BrowserList.Browser360;
+                    browser360.BrowserType = BrowserList._360;
                     browser360.BrowserName = "360浏览器";
                     string s360 = "";
                     // The unnamed (default) value of an App Paths entry holds the full executable
@@ -55,7 +55,7 @@ namespace DAL
                 {
                     //百度
                     Browser browserbaidu = new Browser();
-                    browserbaidu.BrowserType = BrowserList.BrowserBaidu;
+                    browserbaidu.BrowserType = BrowserList.Baidu;
                     browserbaidu.BrowserName = "百度浏览器";
                     string sbaidu = "";
                     if (reg.GetStringValueKey(File_path, "", ref sbaidu, ""))
@@ -69,7 +69,7 @@ namespace DAL
                 {
                     //谷歌
                     Browser browserGoogle = new Browser();
-                    browserGoogle.BrowserType = BrowserList.BrowserGoogle;
+                    browserGoogle.BrowserType = BrowserList.Chrome;
                     browserGoogle.BrowserName = "谷歌浏览器";
                     string sGoogle = "";
                     if (reg.GetStringValueKey(File_path, "", ref sGoogle, ""))
@@ -83,7 +83,7 @@ namespace DAL
                 {
                     //火狐
                     Browser browserFirefox = new Browser();
-                    browserFirefox.BrowserType = BrowserList.BrowserFireFox;
+                    browserFirefox.BrowserType = BrowserList.FireFox;
                     browserFirefox.BrowserName = "火狐浏览器";
                     string sFirefox = "";
                     if (reg.GetStringValueKey(File_path, "", ref sFirefox, ""))
@@ -96,7 +96,7 @@ namespace DAL
                 else if (exeName == "iexplore.exe")
                 {
                     Browser browserIE = new Browser();
-                    browserIE.BrowserType = BrowserList.BrowserIE;
+                    browserIE.BrowserType = BrowserList.IE;
                     browserIE.BrowserName = "IE浏览器";
                     string sIE = "";
                     if (reg.GetStringValueKey(File_path, "", ref sIE, ""))
@@ -110,7 +110,7 @@ namespace DAL
                 {
                     //欧朋
                     Browser browserOpera = new Browser();
-                    browserOpera.BrowserType = BrowserList.BrowserOpera;
+                    browserOpera.BrowserType = BrowserList.Opera;
                     browserOpera.BrowserName = "Opera浏览器";
                     string sOpera = "";
                     if (reg.GetStringValueKey(File_path, "", ref sOpera, ""))
@@ -124,7 +124,7 @@ namespace DAL
                 {
                     //QQ浏览器
                     Browser browserQQ = new Browser();
-                    browserQQ.BrowserType = BrowserList.BrowserQQ;
+                    browserQQ.BrowserType = BrowserList.QQ;
                     browserQQ.BrowserName = "QQ浏览器";
                     string sQQ = "";
                     if (reg.GetStringValueKey(File_path, "", ref sQQ, ""))
@@ -138,7 +138,7 @@ namespace DAL
                 {
                     //搜狗浏览器
                     Browser browserSogou = new Browser();
-                    browserSogou.BrowserType = BrowserList.BrowserSogou;
+                    browserSogou.BrowserType = BrowserList.Sogou;
                     browserSogou.BrowserName = "搜狗浏览器";
                     string sSogou = "";
                     if (reg.GetStringValueKey(File_path, "", ref sSogou, ""))
@@ -152,7 +152,7 @@ namespace DAL
                 {
                     //世界之窗浏览器
                     Browser browserTheWorld = new Browser();
-                    browserTheWorld.BrowserType = BrowserList.BrowserTheWorld;
+                    browserTheWorld.BrowserType = BrowserList.TheWorld;
                     browserTheWorld.BrowserName = "世界之窗浏览器";
                     string sTheWorld = "";
                     if (reg.GetStringValueKey(File_path, "", ref sTheWorld, ""))
@@ -173,7 +173,7 @@ namespace DAL
             {
                 list.Add(new Browser()
                 {
-                    BrowserType = BrowserList.BrowserMac,
+                    BrowserType = BrowserList.Safari,
                     BrowserName = "苹果浏览器",
                     BrowserPath = s2
                 });
@@ -188,7 +188,7 @@ namespace DAL
                 s2 = s2 + @"\liebao.exe";
                 list.Add(new Browser()
                 {
-                    BrowserType = BrowserList.BrowserLieBao,
+                    BrowserType = BrowserList.Liebao,
                     BrowserName = "猎豹浏览器",
                     BrowserPath = s2
                 });
@@ -204,7 +204,7 @@ namespace DAL
             {
                 list.Add(new Browser()
                 {
-                    BrowserType = BrowserList.BrowserTT,
+                    BrowserType = BrowserList.TT,
                     BrowserName = "腾讯TT浏览器",
                     BrowserPath = s2
                 });
