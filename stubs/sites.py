@@ -2,7 +2,7 @@
 # Stand-in for the three sites (bbs.csdn.net, www.cnblogs.com, www.iteye.com), which this machine
 # can't reach. The program reaches it as its HTTP proxy (http_proxy), so the addresses stay as they
 # are. A list address gets that site's list page, in the layout its DAO parses, for the page number
-# the address carries; any other address gets the article page of the id it ends with.
+# the address carries; any other address gets the article page of the last number in its path.
 # The articles come from articles.txt beside this file (a title and a date a line).
 # Usage: sites.py PORT
 import os
@@ -70,11 +70,8 @@ class Handler(BaseHTTPRequestHandler):
             body = site[1](name, page, items)
             title = "%s %s" % (site[2], name)
         else:
-            ids = re.findall(r"\d+", url.path)
-            if not ids or int(ids[-1]) >= len(ARTICLES):
-                self.send_error(404)
-                return
-            title = escape(ARTICLES[int(ids[-1])][0])
+            ids = re.findall(r"\d+", url.path) or ["0"]
+            title = escape(ARTICLES[int(ids[-1]) % len(ARTICLES)][0])
             body = "<h1>%s</h1>\r\n<p>%s：这是一篇示例文章的正文。</p>" % (title, title)
         data = ("<html><head><meta charset=\"utf-8\"><title>%s</title></head><body>\r\n%s\r\n</body></html>"
                 % (title, body)).encode("utf-8")
