@@ -213,12 +213,16 @@ namespace DAL
             RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\");
 
             //获取默认浏览器的路径               
-            string defaultBrowserPath = key.GetValue("").ToString();
+            string defaultBrowserPath = key == null ? "" : Convert.ToString(key.GetValue(""));
+            if (key != null)
+            {
+                key.Close();
+            }
 
             // The command is expected to start with a quoted exe path, for example
             // "\"C:\\B\\chrome.exe\" -- \"%1\"", which splits into "", "C:\\B\\chrome.exe", " --
-            // ", "%1" and "", so index 1 is the executable. An unquoted command gives one element,
-            // leaves the name empty and marks no browser.
+            // ", "%1" and "", so index 1 is the executable. An unquoted or missing command gives one
+            // element, leaves the name empty and marks no browser.
             string[] defaultBrowserPathArray = defaultBrowserPath.Split('"');
 
             string defaultFileName = defaultBrowserPathArray.Length > 1 ? defaultBrowserPathArray[1] : "";

@@ -24,11 +24,16 @@ namespace Tests
         }
 
         [Fact]
-        public void AnUnquotedCommandMarksNoDefault()
+        public void AnUnquotedOrMissingCommandMarksNoDefault()
         {
             TestRegistry.Write("/b/chrome.exe %1", new Dictionary<string, string> { { "chrome.exe", "/b/chrome.exe" } });
 
             Browser b = Assert.Single(new BrowserManager().GetBrowserPath());
+            Assert.False(b.IsDefault);
+
+            TestRegistry.Write(null, new Dictionary<string, string> { { "chrome.exe", "/b/chrome.exe" } });
+
+            b = Assert.Single(new BrowserManager().GetBrowserPath());
             Assert.False(b.IsDefault);
         }
     }

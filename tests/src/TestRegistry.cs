@@ -21,7 +21,7 @@ namespace Tests
 
         /// <summary>
         /// Writes App Paths entries (file name, path), vendor keys (key, name, value) and the http
-        /// command, in place of what was there.
+        /// command (no value where it is null), in place of what was there.
         /// </summary>
         public static void Write(string command, Dictionary<string, string> appPaths, params string[][] vendorValues)
         {
@@ -34,7 +34,17 @@ namespace Tests
             {
                 Set(Registry.LocalMachine, v[0], v[1], v[2]);
             }
-            Set(Registry.ClassesRoot, @"http\shell\open\command\", "", command);
+            using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"http\shell\open\command\"))
+            {
+                if (command == null)
+                {
+                    key.DeleteValue("", false);
+                }
+                else
+                {
+                    key.SetValue("", command);
+                }
+            }
         }
 
         private static void Set(RegistryKey root, string path, string name, string value)
