@@ -317,8 +317,8 @@ namespace 程序员
 
         private void trvCategory_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            // Every site box is first hidden and unchecked, so only the sites already selected for
-            // the clicked category show up ticked.
+            // Every site box is first hidden and unchecked, then each site the clicked category has
+            // is shown, ticked when it is selected.
             this.panel1.Visible = true;
             cbCSDN.Visible = false;
             cbCnbolg.Visible = false;
@@ -333,23 +333,20 @@ namespace 程序员
             List<Types> list2 = iList.ToList();
             foreach (var x in list2)
             {
-                if (x.IsSelect == true)
+                if (x.DomainName == "CSDN")
                 {
-                    if (x.DomainName == "CSDN")
-                    {
-                        cbCSDN.Visible = true;
-                        cbCSDN.Checked = true;
-                    }
-                    if (x.DomainName == "Cnblogs")
-                    {
-                        cbCnbolg.Visible = true;
-                        cbCnbolg.Checked = true;
-                    }
-                    if (x.DomainName == "ITEyeBlog")
-                    {
-                        cbITEyeBlog.Visible = true;
-                        cbITEyeBlog.Checked = true;
-                    }
+                    cbCSDN.Visible = true;
+                    cbCSDN.Checked = x.IsSelect;
+                }
+                if (x.DomainName == "Cnblogs")
+                {
+                    cbCnbolg.Visible = true;
+                    cbCnbolg.Checked = x.IsSelect;
+                }
+                if (x.DomainName == "ITEyeBlog")
+                {
+                    cbITEyeBlog.Visible = true;
+                    cbITEyeBlog.Checked = x.IsSelect;
                 }
             }
         }

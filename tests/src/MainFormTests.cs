@@ -196,6 +196,7 @@ namespace Tests
             CheckBox[] sites = { Get<CheckBox>("cbCSDN"), Get<CheckBox>("cbCnbolg"), Get<CheckBox>("cbITEyeBlog") };
 
             Assert.Equal(new[] { false, true, true }, sites.Select(c => c.Visible && c.Checked));
+            Assert.All(sites, c => Assert.True(c.Visible));
             Get<CheckBox>("cbSelectAll").Checked = true;
             Assert.All(sites, c => Assert.True(c.Checked));
             Get<Button>("btnSave").PerformClick();
