@@ -278,10 +278,10 @@ namespace 程序员
                 // These indexes depend on the column order built in InitList.
                 string url = this.lstList.SelectedItems[0].SubItems[1].Text;
                 string comeFrom = this.lstList.SelectedItems[0].SubItems[3].Text;
-                if (this.ckViewCode.Checked)
+                if (this.ckViewCode.Checked && this.cbOpenBrowser.SelectedValue != null)
                 {
-                    // When checked, the article opens in the chosen external browser. Otherwise it
-                    // opens in the built-in viewer.
+                    // When checked and a browser with a path is chosen, the article opens in that
+                    // browser. Otherwise it opens in the built-in viewer.
                     Process.Start(this.cbOpenBrowser.SelectedValue.ToString(), url);
                 }
                 else
