@@ -28,6 +28,12 @@ namespace 程序员
         /// <param name="lstArticle"></param>
         private void InitList(List<Article> list,ListView lstArticle)
         {
+            // The fetch thread adds the items on the list's own thread.
+            if (lstArticle.InvokeRequired)
+            {
+                lstArticle.Invoke(new Action<List<Article>, ListView>(InitList), list, lstArticle);
+                return;
+            }
             for (int i = 0; i < list.Count; i++)
             {
                 // The column order is Title, Link, time, source. lstList_DoubleClick reads
@@ -225,48 +231,68 @@ namespace 程序员
         private void btnGet_Click(object sender, EventArgs e)
         {
             // Fetching runs on its own thread so the window stays responsive. It reads index when
-            // the thread runs, so Next and Previous change index before starting it.
+            // the thread runs, so Next and Previous change index before starting it. One fetch at a
+            // time clears and fills the list, the list and labels are changed on the window's own
+            // thread, and a fetch still running when the window closes stops there.
             Thread thGet = new Thread(() =>
             {
-                Stopwatch sw = new Stopwatch();
-                this.picLoading.Visible = true;
-                this.lblLoading.Visible = true;
-                sw.Start();
-                this.lstList.Items.Clear();
-                string articleType = this.cbArticleType.Text;
-                List<Model.Types> types = GetUrl(articleType);
-                for (int i = 0; i < types.Count; i++)
+                try
                 {
-                    // DomainName must be exactly "CSDN", "Cnblogs" or "ITEyeBlog", as written in
-                    // Configuration.xml. Any other name is skipped without an error.
-                    if (types[i].DomainName == "CSDN")
+                    lock (getLock)
                     {
-                        CSDNManager cm = new CSDNManager();
-                        List<Article> list = cm.Init(types[i].Url, index);
-                        InitList(list, lstList);
-                    }
-                    if (types[i].DomainName == "Cnblogs")
-                    {
-                        CnbolgManager cbm = new CnbolgManager();
-                        List<Article> list = cbm.Init(types[i].Url, index);
-                        InitList(list, lstList);
-                    }
-                    if (types[i].DomainName == "ITEyeBlog")
-                    {
-                        ITEyeBlogManager tbm = new ITEyeBlogManager();
+                        Stopwatch sw = new Stopwatch();
+                        string articleType = "";
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            this.picLoading.Visible = true;
+                            this.lblLoading.Visible = true;
+                            this.lstList.Items.Clear();
+                            articleType = this.cbArticleType.Text;
+                        });
+                        sw.Start();
+                        List<Model.Types> types = GetUrl(articleType);
+                        for (int i = 0; i < types.Count; i++)
+                        {
+                            // DomainName must be exactly "CSDN", "Cnblogs" or "ITEyeBlog", as written in
+                            // Configuration.xml. Any other name is skipped without an error.
+                            if (types[i].DomainName == "CSDN")
+                            {
+                                CSDNManager cm = new CSDNManager();
+                                List<Article> list = cm.Init(types[i].Url, index);
+                                InitList(list, lstList);
+                            }
+                            if (types[i].DomainName == "Cnblogs")
+                            {
+                                CnbolgManager cbm = new CnbolgManager();
+                                List<Article> list = cbm.Init(types[i].Url, index);
+                                InitList(list, lstList);
+                            }
+                            if (types[i].DomainName == "ITEyeBlog")
+                            {
+                                ITEyeBlogManager tbm = new ITEyeBlogManager();
 
-                        List<Article> list = tbm.Init(types[i].Url,index);
-                        InitList(list, lstList);
+                                List<Article> list = tbm.Init(types[i].Url,index);
+                                InitList(list, lstList);
+                            }
+                        }
+                        sw.Stop();
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            this.picLoading.Visible = false;
+                            this.lblLoading.Visible = false;
+                            // The time is shown in seconds, for example 2500 ms shows as 2.5.
+                            this.lblInfo.Text = "共耗时" + (sw.ElapsedMilliseconds/1000.0) + "秒";
+                            this.lblRowsCount.Text = string.Format("当前第{0}页,本页共{1}条数据", index.ToString(),
+                                this.lstList.Items.Count.ToString());
+                        });
                     }
                 }
-                sw.Stop();
-                this.picLoading.Visible = false;
-                this.lblLoading.Visible = false;
-                // The time is shown in seconds, for example 2500 ms shows as 2.5.
-                this.lblInfo.Text = "共耗时" + (sw.ElapsedMilliseconds/1000.0) + "秒";
-                this.lblRowsCount.Text = string.Format("当前第{0}页,本页共{1}条数据", index.ToString(),
-                    this.lstList.Items.Count.ToString());
+                catch (InvalidOperationException) when (this.IsDisposed)
+                {
+                    // The window closed during the fetch.
+                }
             });
+            thGet.IsBackground = true;
             thGet.Start();
             
         }
@@ -297,6 +323,11 @@ namespace 程序员
         /// it. Previous never takes it below 1, and Next has no upper bound.
         /// </summary>
         private static int index = 1;
+
+        /// <summary>
+        /// Held by a fetch thread while it clears and fills the list, so fetches don't mix.
+        /// </summary>
+        private readonly object getLock = new object();
        
         private void btnPreview_Click(object sender, EventArgs e)
         {

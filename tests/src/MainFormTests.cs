@@ -141,6 +141,23 @@ namespace Tests
                 Thread.Sleep(500);
 
                 Assert.Equal(new[] { "/cnb/2", "/cnb/1" }, site.Requests);
+
+                // Two presses while a slow page is on its way list one page, not both.
+                site.Page = a =>
+                {
+                    Thread.Sleep(300);
+                    return "<div class=\"post_item_body\"><h3><a href=\"http://c/p/1.html\">" + a + "</a></h3><div class=\"post_item_foot\">发布于 2013-12-04 19:03<span></span></div></div>";
+                };
+                Get<Button>("btnNext").PerformClick();
+                Get<Button>("btnNext").PerformClick();
+                WaitFor(() => site.Requests.Count == 4 && !Get<PictureBox>("picLoading").Visible);
+                for (int i = 0; i < 25; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(new[] { "/cnb/3" }, Get<ListView>("lstList").Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("当前第3页,本页共1条数据", rows.Text);
             }
         }
 
