@@ -210,14 +210,10 @@ namespace DAL
                 });
             }
 
-            RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\");
+            string defaultBrowserPath = "";
 
             //获取默认浏览器的路径               
-            string defaultBrowserPath = key == null ? "" : Convert.ToString(key.GetValue(""));
-            if (key != null)
-            {
-                key.Close();
-            }
+            new Reg(2).GetStringValueKey(@"http\shell\open\command\", "", ref defaultBrowserPath, "");
 
             // The command is expected to start with a quoted exe path, for example
             // "\"C:\\B\\chrome.exe\" -- \"%1\"", which splits into "", "C:\\B\\chrome.exe", " --

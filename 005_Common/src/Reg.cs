@@ -11,11 +11,11 @@ namespace Common
         private RegistryKey root;
 
         /// <summary>
-        /// 0=HKEY_LOCAL_MACHINE，1=HKEY_CURRENT_USER
+        /// 0=HKEY_LOCAL_MACHINE，1=HKEY_CURRENT_USER，2=HKEY_CLASSES_ROOT
         /// </summary>
         public Reg(int rootType)
         {
-            root = rootType == 1 ? Registry.CurrentUser : Registry.LocalMachine;
+            root = rootType == 2 ? Registry.ClassesRoot : rootType == 1 ? Registry.CurrentUser : Registry.LocalMachine;
         }
 
         /// <summary>
