@@ -6,13 +6,13 @@
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 run=$top/run
-exe=$top/001_part/bin/Debug/程序员.exe
+exe=$top/程序员/bin/Debug/程序员.exe
 port=${PORT:-8118}
-if [ ! -f "$exe" ] || [ -n "$(find "$top"/00* -name '*.cs*' -newer "$exe")" ]; then
+if [ ! -f "$exe" ] || [ -n "$(find "$top"/{程序员,BLL,DAL,Model,Common} -name '*.cs*' -newer "$exe")" ]; then
   dotnet build "$top/程序员.sln"
 fi
 mkdir -p "$run"
-[ -f "$run/Configuration.xml" ] || cp "$top/001_part/Configuration.xml" "$run/"
+[ -f "$run/Configuration.xml" ] || cp "$top/程序员/Configuration.xml" "$run/"
 bash "$top/stubs/registry.sh" "$run"
 python3 "$top/stubs/sites.py" "$port" &
 server=$!
