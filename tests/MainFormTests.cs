@@ -210,7 +210,7 @@ namespace Tests
             tree.SelectedNode = tree.Nodes[2];
             typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(tree.Nodes[2], MouseButtons.Left, 1, 0, 0) });
-            CheckBox[] sites = { Get<CheckBox>("cbCSDN"), Get<CheckBox>("cbCnbolg"), Get<CheckBox>("cbITEyeBlog") };
+            CheckBox[] sites = { Get<CheckBox>("cbCSDN"), Get<CheckBox>("cbCnblogs"), Get<CheckBox>("cbITEyeBlog") };
 
             Assert.Equal(new[] { false, true, true }, sites.Select(c => c.Visible && c.Checked));
             Assert.All(sites, c => Assert.True(c.Visible));

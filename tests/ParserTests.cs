@@ -38,7 +38,7 @@ namespace Tests
                 site.Charset = "gbk";
                 site.Page = a => "<div class=\"post_item_body\"><h3><a class=\"titlelnk\" href=\"http://www.cnblogs.com/a/p/1.html\">委托与事件</a></h3>"
                     + "<div class=\"post_item_foot\"><a href=\"#\">作者</a>\r\n发布于 2013-12-04 19:03\r\n<span>评论(0)</span></div></div>";
-                List<Article> list = new CnbolgManager().Init(site.Root + "cate/c/{index}", 1);
+                List<Article> list = new CnblogsManager().Init(site.Root + "cate/c/{index}", 1);
 
                 Article m = Assert.Single(list);
                 Assert.Equal("委托与事件", m.Title);
@@ -73,7 +73,7 @@ namespace Tests
         {
             List<Func<string, List<Article>>> managers = new List<Func<string, List<Article>>>
             {
-                u => new CSDNManager().Init(u, 1), u => new CnbolgManager().Init(u, 1), u => new ITEyeBlogManager().Init(u, 1)
+                u => new CSDNManager().Init(u, 1), u => new CnblogsManager().Init(u, 1), u => new ITEyeBlogManager().Init(u, 1)
             };
             string closed;
             using (Site site = new Site())

@@ -36,7 +36,7 @@ namespace 程序员
             this.trvCategory = new System.Windows.Forms.TreeView();
             this.cbSelectAll = new System.Windows.Forms.CheckBox();
             this.cbCSDN = new System.Windows.Forms.CheckBox();
-            this.cbCnbolg = new System.Windows.Forms.CheckBox();
+            this.cbCnblogs = new System.Windows.Forms.CheckBox();
             this.btnSave = new System.Windows.Forms.Button();
             this.cbITEyeBlog = new System.Windows.Forms.CheckBox();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -261,15 +261,15 @@ namespace 程序员
             this.cbCSDN.Text = "CSDN";
             this.cbCSDN.UseVisualStyleBackColor = true;
             // 
-            // cbCnbolg
+            // cbCnblogs
             // 
-            this.cbCnbolg.AutoSize = true;
-            this.cbCnbolg.Location = new System.Drawing.Point(18, 98);
-            this.cbCnbolg.Name = "cbCnbolg";
-            this.cbCnbolg.Size = new System.Drawing.Size(66, 16);
-            this.cbCnbolg.TabIndex = 3;
-            this.cbCnbolg.Text = "Cnblogs";
-            this.cbCnbolg.UseVisualStyleBackColor = true;
+            this.cbCnblogs.AutoSize = true;
+            this.cbCnblogs.Location = new System.Drawing.Point(18, 98);
+            this.cbCnblogs.Name = "cbCnblogs";
+            this.cbCnblogs.Size = new System.Drawing.Size(66, 16);
+            this.cbCnblogs.TabIndex = 3;
+            this.cbCnblogs.Text = "Cnblogs";
+            this.cbCnblogs.UseVisualStyleBackColor = true;
             // 
             // btnSave
             // 
@@ -297,7 +297,7 @@ namespace 程序员
             this.panel1.Controls.Add(this.cbITEyeBlog);
             this.panel1.Controls.Add(this.cbCSDN);
             this.panel1.Controls.Add(this.btnSave);
-            this.panel1.Controls.Add(this.cbCnbolg);
+            this.panel1.Controls.Add(this.cbCnblogs);
             this.panel1.Location = new System.Drawing.Point(189, 8);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(129, 217);
@@ -351,7 +351,7 @@ namespace 程序员
         private System.Windows.Forms.TreeView trvCategory;
         private System.Windows.Forms.CheckBox cbITEyeBlog;
         private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.CheckBox cbCnbolg;
+        private System.Windows.Forms.CheckBox cbCnblogs;
         private System.Windows.Forms.CheckBox cbCSDN;
         private System.Windows.Forms.CheckBox cbSelectAll;
         private System.Windows.Forms.Panel panel1;

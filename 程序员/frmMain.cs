@@ -263,7 +263,7 @@ namespace 程序员
                             }
                             if (types[i].DomainName == "Cnblogs")
                             {
-                                CnbolgManager cbm = new CnbolgManager();
+                                CnblogsManager cbm = new CnblogsManager();
                                 List<Article> list = cbm.Init(types[i].Url, index);
                                 InitList(list, lstList);
                             }
@@ -352,10 +352,10 @@ namespace 程序员
             // is shown, ticked when it is selected.
             this.panel1.Visible = true;
             cbCSDN.Visible = false;
-            cbCnbolg.Visible = false;
+            cbCnblogs.Visible = false;
             cbITEyeBlog.Visible = false;
             cbCSDN.Checked = false;
-            cbCnbolg.Checked = false;
+            cbCnblogs.Checked = false;
             cbITEyeBlog.Checked = false;
             string category = e.Node.Text;
             IEnumerable<Types> iList = from t in list
@@ -371,8 +371,8 @@ namespace 程序员
                 }
                 if (x.DomainName == "Cnblogs")
                 {
-                    cbCnbolg.Visible = true;
-                    cbCnbolg.Checked = x.IsSelect;
+                    cbCnblogs.Visible = true;
+                    cbCnblogs.Checked = x.IsSelect;
                 }
                 if (x.DomainName == "ITEyeBlog")
                 {
@@ -405,7 +405,7 @@ namespace 程序员
                     }
                     if (list[i].DomainName == "Cnblogs")
                     {
-                        if (cbCnbolg.Checked)
+                        if (cbCnblogs.Checked)
                         {
                             list[i].IsSelect = true;
                         }
@@ -434,13 +434,13 @@ namespace 程序员
             if (this.cbSelectAll.Checked)
             {
                 cbCSDN.Checked = true;
-                cbCnbolg.Checked = true;
+                cbCnblogs.Checked = true;
                 cbITEyeBlog.Checked = true;
             }
             else
             {
                 cbCSDN.Checked = false;
-                cbCnbolg.Checked = false;
+                cbCnblogs.Checked = false;
                 cbITEyeBlog.Checked = false;
             }
         }

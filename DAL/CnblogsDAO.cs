@@ -5,9 +5,9 @@ using System.Text.RegularExpressions;
 namespace DAL
 {
     /// <summary>
-    /// http://bbs.cnblogs.cn
+    /// http://www.cnblogs.com
     /// </summary>
-    public class CnbolgDAO : ArticleDAO
+    public class CnblogsDAO : ArticleDAO
     {
         protected override List<Model.Article> GetModel(string html)
         {

@@ -7,13 +7,13 @@ namespace BLL
     /// <summary>
     /// Thin pass-through; each manager owns one data-access object for its lifetime.
     /// </summary>
-    public class CnbolgManager
+    public class CnblogsManager
     {
-        private CnbolgDAO cnbolg = new CnbolgDAO();
+        private CnblogsDAO cnblogs = new CnblogsDAO();
 
         public List<Article> Init(string url, int index)
         {
-            return cnbolg.Init(url, index);
+            return cnblogs.Init(url, index);
         }
     }
 }
