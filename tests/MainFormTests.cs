@@ -135,9 +135,9 @@ namespace Tests
 
                 Get<Button>("btnNext").PerformClick();
                 WaitFor(() => rows.Text.StartsWith("当前第2页"));
-                Get<Button>("btnPreview").PerformClick();
+                Get<Button>("btnPrevious").PerformClick();
                 WaitFor(() => rows.Text.StartsWith("当前第1页"));
-                Get<Button>("btnPreview").PerformClick();
+                Get<Button>("btnPrevious").PerformClick();
                 Thread.Sleep(500);
 
                 Assert.Equal(new[] { "/cnb/2", "/cnb/1" }, site.Requests);

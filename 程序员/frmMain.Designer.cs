@@ -23,7 +23,7 @@ namespace 程序员
             this.lblLoading = new System.Windows.Forms.Label();
             this.lblInfo = new System.Windows.Forms.Label();
             this.btnNext = new System.Windows.Forms.Button();
-            this.btnPreview = new System.Windows.Forms.Button();
+            this.btnPrevious = new System.Windows.Forms.Button();
             this.cbOpenBrowser = new System.Windows.Forms.ComboBox();
             this.lstList = new 程序员.ListViewNF();
             this.标题 = new System.Windows.Forms.ColumnHeader();
@@ -66,7 +66,7 @@ namespace 程序员
             this.文章.Controls.Add(this.lblLoading);
             this.文章.Controls.Add(this.lblInfo);
             this.文章.Controls.Add(this.btnNext);
-            this.文章.Controls.Add(this.btnPreview);
+            this.文章.Controls.Add(this.btnPrevious);
             this.文章.Controls.Add(this.cbOpenBrowser);
             this.文章.Controls.Add(this.lstList);
             this.文章.Controls.Add(this.btnGet);
@@ -133,15 +133,15 @@ namespace 程序员
             this.btnNext.UseVisualStyleBackColor = true;
             this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
             // 
-            // btnPreview
+            // btnPrevious
             // 
-            this.btnPreview.Location = new System.Drawing.Point(38, 449);
-            this.btnPreview.Name = "btnPreview";
-            this.btnPreview.Size = new System.Drawing.Size(75, 23);
-            this.btnPreview.TabIndex = 5;
-            this.btnPreview.Text = "上一页";
-            this.btnPreview.UseVisualStyleBackColor = true;
-            this.btnPreview.Click += new System.EventHandler(this.btnPreview_Click);
+            this.btnPrevious.Location = new System.Drawing.Point(38, 449);
+            this.btnPrevious.Name = "btnPrevious";
+            this.btnPrevious.Size = new System.Drawing.Size(75, 23);
+            this.btnPrevious.TabIndex = 5;
+            this.btnPrevious.Text = "上一页";
+            this.btnPrevious.UseVisualStyleBackColor = true;
+            this.btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
             // 
             // cbOpenBrowser
             // 
@@ -342,7 +342,7 @@ namespace 程序员
         private System.Windows.Forms.TabPage 设置;
         private System.Windows.Forms.ComboBox cbOpenBrowser;
         private System.Windows.Forms.Button btnNext;
-        private System.Windows.Forms.Button btnPreview;
+        private System.Windows.Forms.Button btnPrevious;
         private System.Windows.Forms.Label lblInfo;
         private System.Windows.Forms.Label lblLoading;
         private System.Windows.Forms.PictureBox picLoading;

@@ -329,7 +329,7 @@ namespace 程序员
         /// </summary>
         private readonly object getLock = new object();
        
-        private void btnPreview_Click(object sender, EventArgs e)
+        private void btnPrevious_Click(object sender, EventArgs e)
         {
             // Going back stops at page 1.
             if (index >= 2)
