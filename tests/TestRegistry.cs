@@ -34,24 +34,24 @@ namespace Tests
             {
                 Set(Registry.LocalMachine, v[0], v[1], v[2]);
             }
-            using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"http\shell\open\command\"))
-            {
-                if (command == null)
-                {
-                    key.DeleteValue("", false);
-                }
-                else
-                {
-                    key.SetValue("", command);
-                }
-            }
+            Set(Registry.ClassesRoot, @"http\shell\open\command\", "", command);
         }
 
+        /// <summary>
+        /// Sets the value, or removes it where it is null; the key is made when missing.
+        /// </summary>
         private static void Set(RegistryKey root, string path, string name, string value)
         {
             using (RegistryKey key = root.CreateSubKey(path))
             {
-                key.SetValue(name, value);
+                if (value == null)
+                {
+                    key.DeleteValue(name, false);
+                }
+                else
+                {
+                    key.SetValue(name, value);
+                }
             }
         }
     }
